@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using MicroIO.Types.MioApplication;
 using MicroIO.Types.Enums2;
 using MicroIO.Forms;
 using MicroIO.Forms.Common;
@@ -13,9 +12,9 @@ using MicroIO.Forms.Wizard;
 using MicroIO.Business.Cartoes;
 using MicroIO.Business.ControloAcessos;
 using MicroIO.Business.ControloAcessos.Results;
-using MicroIO.Business.MultiPlatform;
 using MicroIO.Business.Utilizadores;
 using MicroIO.Business.MioApplication;
+using SIGE = MicroIO.Business.MioApplication.SIGE;
 using MicroIO.Business;
 using MicroIO.Sige3.Business;
 

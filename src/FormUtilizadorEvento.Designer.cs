@@ -1,9 +1,9 @@
 using System.Windows.Forms;
-using QuabeLor.Forms;
-using QuabeLor.Forms.Common;
-using QuabeLor.Forms.Containers;
-using QuabeLor.Forms.Data;
-using QuabeLor.Resources;
+using MicroIO.Forms;
+using MicroIO.Forms.Common;
+using MicroIO.Forms.Containers;
+using MicroIO.Forms.Data;
+using MicroIO.Resources;
 
 namespace Monitorizacao
 {
@@ -39,24 +39,24 @@ namespace Monitorizacao
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormUtilizadorEvento));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
-            this.mioGroupBox_AntiPassBack = new QuabeLor.Forms.Containers.MioGroupBox();
-            this.mioBotao_deixarEntrar = new QuabeLor.Forms.Common.MioBotao();
-            this.mioBotao_deixarSair = new QuabeLor.Forms.Common.MioBotao();
-            this.mioGroupBox_Regras = new QuabeLor.Forms.Containers.MioGroupBox();
-            this.miogridregras = new QuabeLor.Forms.Data.MioDataGridSearch();
+            this.mioGroupBox_AntiPassBack = new MicroIO.Forms.Containers.MioGroupBox();
+            this.mioBotao_deixarEntrar = new MicroIO.Forms.Common.MioBotao();
+            this.mioBotao_deixarSair = new MicroIO.Forms.Common.MioBotao();
+            this.mioGroupBox_Regras = new MicroIO.Forms.Containers.MioGroupBox();
+            this.miogridregras = new MicroIO.Forms.Data.MioDataGridSearch();
             this.Regra = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Ordem = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.mioGroupBox_Foto = new QuabeLor.Forms.Containers.MioGroupBox();
-            this.mioPictureBox_Foto = new QuabeLor.Forms.Common.MioPictureBox();
-            this.mioGroupBox_DadosUt = new QuabeLor.Forms.Containers.MioGroupBox();
-            this.mioTextBox_ValidadeCartao = new QuabeLor.Forms.Common.MioTextBox();
-            this.mioTextBox_cardNum = new QuabeLor.Forms.Common.MioTextBox();
-            this.mioTextBox_nome = new QuabeLor.Forms.Common.MioTextBox();
-            this.mioLabel_validadeCartao = new QuabeLor.Forms.Common.MioLabel();
-            this.mioLabel_cardNumber = new QuabeLor.Forms.Common.MioLabel();
-            this.mioLabel_nome = new QuabeLor.Forms.Common.MioLabel();
-            this.mioGroupBox1 = new QuabeLor.Forms.Containers.MioGroupBox();
-            this.miogridregrasadicionais = new QuabeLor.Forms.Data.MioDataGridSearch();
+            this.mioGroupBox_Foto = new MicroIO.Forms.Containers.MioGroupBox();
+            this.mioPictureBox_Foto = new MicroIO.Forms.Common.MioPictureBox();
+            this.mioGroupBox_DadosUt = new MicroIO.Forms.Containers.MioGroupBox();
+            this.mioTextBox_ValidadeCartao = new MicroIO.Forms.Common.MioTextBox();
+            this.mioTextBox_cardNum = new MicroIO.Forms.Common.MioTextBox();
+            this.mioTextBox_nome = new MicroIO.Forms.Common.MioTextBox();
+            this.mioLabel_validadeCartao = new MicroIO.Forms.Common.MioLabel();
+            this.mioLabel_cardNumber = new MicroIO.Forms.Common.MioLabel();
+            this.mioLabel_nome = new MicroIO.Forms.Common.MioLabel();
+            this.mioGroupBox1 = new MicroIO.Forms.Containers.MioGroupBox();
+            this.miogridregrasadicionais = new MicroIO.Forms.Data.MioDataGridSearch();
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Inicio = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Fim = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -92,7 +92,7 @@ namespace Monitorizacao
             this.mioBotao_deixarEntrar.DefaultButton = false;
             this.mioBotao_deixarEntrar.Enabled = false;
             this.mioBotao_deixarEntrar.Enabled2 = true;
-            this.mioBotao_deixarEntrar.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.ApenasTexto;
+            this.mioBotao_deixarEntrar.Formato = MicroIO.Forms.Common.MioBotao.Formatos.ApenasTexto;
             this.mioBotao_deixarEntrar.Icone = ((System.Drawing.Icon)(resources.GetObject("mioBotao_deixarEntrar.Icone")));
             this.mioBotao_deixarEntrar.IconKey = null;
             this.mioBotao_deixarEntrar.Image = ((System.Drawing.Image)(resources.GetObject("mioBotao_deixarEntrar.Image")));
@@ -105,7 +105,7 @@ namespace Monitorizacao
             this.mioBotao_deixarEntrar.TabIndex = 1;
             this.mioBotao_deixarEntrar.Text = "Deixar entrar Utilizador";
             this.mioBotao_deixarEntrar.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.mioBotao_deixarEntrar.Tipo = QuabeLor.Forms.Common.MioBotao.Tipos.Grande;
+            this.mioBotao_deixarEntrar.Tipo = MicroIO.Forms.Common.MioBotao.Tipos.Grande;
             this.mioBotao_deixarEntrar.UseVisualStyleBackColor = true;
             this.mioBotao_deixarEntrar.Click += new System.EventHandler(this.mioBotao_deixarEntrar_Click);
             // 
@@ -115,7 +115,7 @@ namespace Monitorizacao
             this.mioBotao_deixarSair.DefaultButton = false;
             this.mioBotao_deixarSair.Enabled = false;
             this.mioBotao_deixarSair.Enabled2 = true;
-            this.mioBotao_deixarSair.Formato = QuabeLor.Forms.Common.MioBotao.Formatos.ApenasTexto;
+            this.mioBotao_deixarSair.Formato = MicroIO.Forms.Common.MioBotao.Formatos.ApenasTexto;
             this.mioBotao_deixarSair.Icone = ((System.Drawing.Icon)(resources.GetObject("mioBotao_deixarSair.Icone")));
             this.mioBotao_deixarSair.IconKey = null;
             this.mioBotao_deixarSair.Image = ((System.Drawing.Image)(resources.GetObject("mioBotao_deixarSair.Image")));
@@ -128,7 +128,7 @@ namespace Monitorizacao
             this.mioBotao_deixarSair.TabIndex = 0;
             this.mioBotao_deixarSair.Text = "Deixar sair Utilizador";
             this.mioBotao_deixarSair.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            this.mioBotao_deixarSair.Tipo = QuabeLor.Forms.Common.MioBotao.Tipos.Grande;
+            this.mioBotao_deixarSair.Tipo = MicroIO.Forms.Common.MioBotao.Tipos.Grande;
             this.mioBotao_deixarSair.UseVisualStyleBackColor = true;
             this.mioBotao_deixarSair.Click += new System.EventHandler(this.mioBotao_deixarSair_Click);
             // 
@@ -242,7 +242,7 @@ namespace Monitorizacao
             // 
             // mioTextBox_ValidadeCartao
             // 
-            this.mioTextBox_ValidadeCartao.DataType = QuabeLor.Forms.Common.MioTextBox.DataTypes.Text;
+            this.mioTextBox_ValidadeCartao.DataType = MicroIO.Forms.Common.MioTextBox.DataTypes.Text;
             this.mioTextBox_ValidadeCartao.DecimalPlaces = 2;
             this.mioTextBox_ValidadeCartao.HasSearchDelay = false;
             this.mioTextBox_ValidadeCartao.HourFormat = "HH:MM";
@@ -255,7 +255,7 @@ namespace Monitorizacao
             // 
             // mioTextBox_cardNum
             // 
-            this.mioTextBox_cardNum.DataType = QuabeLor.Forms.Common.MioTextBox.DataTypes.Text;
+            this.mioTextBox_cardNum.DataType = MicroIO.Forms.Common.MioTextBox.DataTypes.Text;
             this.mioTextBox_cardNum.DecimalPlaces = 2;
             this.mioTextBox_cardNum.HasSearchDelay = false;
             this.mioTextBox_cardNum.HourFormat = "HH:MM";
@@ -269,7 +269,7 @@ namespace Monitorizacao
             // 
             // mioTextBox_nome
             // 
-            this.mioTextBox_nome.DataType = QuabeLor.Forms.Common.MioTextBox.DataTypes.Text;
+            this.mioTextBox_nome.DataType = MicroIO.Forms.Common.MioTextBox.DataTypes.Text;
             this.mioTextBox_nome.DecimalPlaces = 2;
             this.mioTextBox_nome.HasSearchDelay = false;
             this.mioTextBox_nome.HourFormat = "HH:MM";

@@ -3,15 +3,15 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using QuabeLor.Business.Cartoes;
-using QuabeLor.Business.ControloAcessos;
-using QuabeLor.Business.ControloAcessos.Results;
-using QuabeLor.Data.Sige3;
-using QuabeLor.Forms;
-using QuabeLor.Forms.Common;
-using QuabeLor.Resources;
-using QuabeLor.Types.Enums2;
-using QuabeLor.Sige3.Business;
+using MicroIO.Business.Cartoes;
+using MicroIO.Business.ControloAcessos;
+using MicroIO.Business.ControloAcessos.Results;
+using MicroIO.Data.Sige3;
+using MicroIO.Forms;
+using MicroIO.Forms.Common;
+using MicroIO.Resources;
+using MicroIO.Types.Enums2;
+using MicroIO.Sige3.Business;
 
 #endregion
 

@@ -11,7 +11,6 @@ using MicroIO.Business;
 using MicroIO.Resources;
 using MicroIO.Regional;
 using MicroIO.Business.Licences;
-using MicroIO.Data.SQL92;
 using MicroIO.Data;
 using MicroIO.Business.Utilizadores;
 using MicroIO.Business.ControloAcessos.Results;
@@ -487,14 +486,14 @@ namespace Monitorizacao
         {
             AcessoEvento nv = new AcessoEvento(MicroIO.Sige3.Business.Sige3AppBase.Database);
             nv.Data = res.Data;
-            nv.Data = res.Hora;
+            nv.Hora = res.Hora;
             if (res.Ut != null)
             {
                 nv.Utilizador = res.Ut;
                 nv.Card = res.Cartao;
             }
             nv.AcessoTipo = res.AccessTypes;
-            nv.Observacao = res.Motivo;
+            nv.Motivo = res.Motivo;
             if (res.AcessoPonto != null) nv.refAcessoPonto = res.AcessoPonto.ID;
             
             if (res.Permit) nv.TipoValidade = MicroIO.Types.Enums2.AccessValidation.Permitido;
@@ -512,9 +511,9 @@ namespace Monitorizacao
         {
             AcessoEvento nv = new AcessoEvento(MicroIO.Sige3.Business.Sige3AppBase.Database);
             nv.Data = sec.Data;
-            nv.Data = sec.Hora;            
+            nv.Hora = sec.Hora;            
             nv.AcessoTipo = sec.Security.Tipo;
-            nv.Observacao = sec.Security.Mensagem;
+            nv.Motivo = sec.Security.Mensagem;
             if (sec.AcessoPonto != null) nv.refAcessoPonto = sec.AcessoPonto.ID;
             nv.TipoValidade = MicroIO.Types.Enums2.AccessValidation.Negado;
             lista.Add(nv);

@@ -4,9 +4,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using QuabeLor.Business.Licences;
-using QuabeLor.Forms.Common;
-using QuabeLor.Resources.Properties;
+using MicroIO.Business.Licences;
+using MicroIO.Forms.Common;
+using MicroIO.Resources.Properties;
 
 #endregion
 
@@ -35,7 +35,7 @@ namespace Monitorizacao {
             this.BackgroundImage = Resources.PORTEIROICON.ToBitmap();
             // Mostrar versao
             this.lVersao.Text = "Monitorização - " +
-                                QuabeLor.Sige3.Business.Sige3AppBase.Info.Application.Version;
+                                MicroIO.Sige3.Business.Sige3AppBase.Info.Application.Version;
             this.lLicense.Text = Licenca.Nome;
             this.ShowInTaskbar = false;
         }

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace MicroIO.Forms.Menus
+{
+    public class MioStatusStrip : StatusStrip
+    {
+    }
+}
