@@ -145,6 +145,7 @@ namespace Monitorizacao
         private void mioWizardPage1_Show(object sender, EventArgs e)
         {
             mioWizardHeader1.Description = "Seleccione a opção desejada.";
+            mioWizard1.NextEnabled = mioRadioButton_libertaCartao.Checked || mioRadioButton_pesq.Checked || mioRadioButton_num.Checked;
         }
 
         private void mioWizardPage2_ShowFromNext(object sender, EventArgs e)
@@ -152,16 +153,14 @@ namespace Monitorizacao
             mioWizardHeader1.Description = "Pesquise o Cartão a substituir.";
             if (mioRadioButton_num.Checked && !mioRadioButton_pesq.Checked && !mioRadioButton_libertaCartao.Checked)
             {
-                mioWizard1.NextTo(mioWizardPage3);
                 // Paired with the check in pesquisa_ut, which turns Next back on only when a valid
                 // card is found.
                 mioWizard1.NextEnabled = false;//definir falso, devido à pagina 3 conter textBox editável
+                mioWizard1.NextTo(mioWizardPage3);
             }
             else if (!mioRadioButton_num.Checked && mioRadioButton_pesq.Checked && !mioRadioButton_libertaCartao.Checked)
             {
-                // Next here depends on a selection in grid_cartao, the free-card grid of page 4,
-                // not on the user grid shown on this page.
-                mioWizard1.NextEnabled = grid_cartao.SelectedRows.Count > 0;
+                mioWizard1.NextEnabled = grid_utilizador.SelectedRows.Count > 0;
             }
             else if (!mioRadioButton_num.Checked && !mioRadioButton_pesq.Checked && mioRadioButton_libertaCartao.Checked)
             {
@@ -275,10 +274,10 @@ namespace Monitorizacao
         {
             if (!mioRadioButton_libertaCartao.Checked)
             {
-                // Without exactly one free card selected, this returns before any result view is
-                // set, so page 6 keeps whatever labels were visible before.
+                // Without exactly one free card selected, this shows the failure view and returns.
                 if (grid_cartao.SelectedRows.Count != 1)
                 {
+                    insucesso();
                     return;
                 }
                 // The substitute is whichever free card is selected at the moment page 6 opens.

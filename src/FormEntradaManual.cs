@@ -427,6 +427,7 @@ namespace Monitorizacao
 
         private void SelecUtilizador(object sender, EventArgs e)
         {
+            mioWizard1.NextEnabled = mioDataGridSearch1.SelectedRows.Count > 0;
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace Monitorizacao
             }
 
             //colocar número cartão e validade 
-            if (utAcesso.Utilizador.CardNumber != 0)
+            if (utAcesso.Card != null)
             {
                 // The number shown is the one recorded on the event, not Utilizador.CardNumber.
                 mioTextBox_cardNum.Text = utAcesso.CartaoNumero;

@@ -296,10 +296,11 @@ namespace Monitorizacao
             {
                 this.mioWizard1.NextEnabled = true;
                 // The new visitor is written to the database each time page 4 is entered going
-                // forward. On failure the wizard jumps straight to the result page showing the
-                // error label.
+                // forward. On failure the visitor is cleared, so the result page records nothing
+                // and shows the error label.
                 if (!this.novoVisitante())
                 {
+                    this.utAcesso.Utilizador = null;
                     visual_insucesso();
                     this.mioWizard1.NextTo(this.mioWizardPage7);
                 }
@@ -406,7 +407,7 @@ namespace Monitorizacao
                 // Releasing a card always records an exit, whatever the direction radio says. The
                 // visitor is taken from the card selected on page 2.
                 io = AccessTypes.Exit;
-                this.ut = ((Cartao)this.grid_cardSubs.SelectedRows[0].DataBoundItem).Utilizador;
+                this.utAcesso.Utilizador = this.ut = ((Cartao)this.grid_cardSubs.SelectedRows[0].DataBoundItem).Utilizador;
             }
 
             // Short-circuit order: the access is recorded only if a visitor is set and the profile

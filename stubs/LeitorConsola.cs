@@ -21,10 +21,10 @@ namespace MicroIO.Hardware
             while ((linha = Console.In.ReadLine()) != null)
             {
                 if (linha.Trim() == "") continue;
-                string[] p = linha.Trim().Split(' ');
+                string[] p = linha.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 int n = 1;
                 long numero;
-                if ((p.Length == 2 && !int.TryParse(p[0], out n)) || !long.TryParse(p[p.Length - 1], out numero))
+                if (p.Length > 2 || (p.Length == 2 && !int.TryParse(p[0], out n)) || !long.TryParse(p[p.Length - 1], out numero))
                     leitores.Erro("Leitor: leitura inválida '" + linha + "'");
                 else if (n < 1 || n > leitores.Leitores.Count)
                     leitores.Erro("Leitor " + n + " não existe neste posto");

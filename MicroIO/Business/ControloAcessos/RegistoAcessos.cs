@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using MicroIO.Business.Cartoes;
 using MicroIO.Business.ControloAcessos.Results;
 using MicroIO.Business.Utilizadores;
@@ -183,11 +184,11 @@ namespace MicroIO.Business.ControloAcessos
         }
 
         /// <summary>
-        /// Mais recentes primeiro
+        /// Mais recentes primeiro; ordenação estável, para os do mesmo segundo ficarem pela ordem lida
         /// </summary>
         public void SortByDataHora()
         {
-            Itens.Sort((a, b) => (b.Data.Date + b.Hora.TimeOfDay).CompareTo(a.Data.Date + a.Hora.TimeOfDay));
+            Itens = Itens.OrderByDescending(e => e.Data.Date + e.Hora.TimeOfDay).ToList();
         }
     }
 

@@ -28,8 +28,8 @@ namespace MicroIO.Forms.Common
         public long CommandID { get; set; }
         public string IconKey { get; set; }
         public bool DefaultButton { get; set; }
-        public bool Enabled2 { get; set; } = true;
-        public string ShortcutText { get; set; } = "";
+        public bool Enabled2 { get; set; }
+        public string ShortcutText { get; set; }
         public bool ShowShortcut { get; set; }
         public bool IsTranslated { get; set; }
 

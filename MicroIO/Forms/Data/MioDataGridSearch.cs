@@ -17,11 +17,11 @@ namespace MicroIO.Forms.Data
         private Color corSeleccao;
 
         public string ActualRecordSTR { get; set; }
-        public string FoundRecordsSTR { get; set; } = "Registos encontrados:";
-        public string NoRecordsSTR { get; set; } = "Sem registos";
-        public string SearchColumnSTR { get; set; } = "Coluna Pesquisa:";
-        public string SearchCriteriaSTR { get; set; } = "Critério Pesquisa:";
-        public string TotalRecordsSTR { get; set; } = "Total Registos:";
+        public string FoundRecordsSTR { get; set; }
+        public string NoRecordsSTR { get; set; }
+        public string SearchColumnSTR { get; set; }
+        public string SearchCriteriaSTR { get; set; }
+        public string TotalRecordsSTR { get; set; }
         public string WaitingText { get; set; }
         public bool ShowWaitingText { get; set; }
         public bool ShowOnlyFoundRecords { get; set; }
@@ -118,6 +118,15 @@ namespace MicroIO.Forms.Data
         {
             base.OnDataSourceChanged(e);
             if (buffer.Length > 0) SearchBuffer = "";
+        }
+
+        /// <summary>
+        /// Com a pesquisa integrada, escrever na grelha é pesquisar: o Mono começaria a editar a célula
+        /// </summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            if (pesquisaIntegrada) e.Cancel = true;
+            base.OnCellBeginEdit(e);
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)

@@ -149,7 +149,6 @@ namespace MicroIO.Forms.Wizard
         private void MostrarPagina(int novo, bool seguinte)
         {
             MioWizardPage pagina = Pages[novo];
-            if (pagina.Parent != this) Controls.Add(pagina);
             indice = novo;
             pagina.Visible = true;
             foreach (MioWizardPage outra in Pages)

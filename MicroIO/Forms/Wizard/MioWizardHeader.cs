@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -42,13 +43,13 @@ namespace MicroIO.Forms.Wizard
             int direita = Width - 8;
             if (image != null)
             {
-                int lado = System.Math.Min(Height - 12, 48);
+                int lado = Math.Min(Height - 12, 48);
                 e.Graphics.DrawImage(image, Width - lado - 8, (Height - lado) / 2, lado, lado);
                 direita -= lado + 8;
             }
             using (Font negrito = new Font(Font, FontStyle.Bold))
             {
-                TextRenderer.DrawText(e.Graphics, title, negrito, new Rectangle(12, 8, direita - 12, negrito.Height),
+                TextRenderer.DrawText(e.Graphics, title, negrito, new Rectangle(12, 8, direita - 12, negrito.Height + 4),
                     ForeColor, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                 TextRenderer.DrawText(e.Graphics, description, Font, new Rectangle(24, 12 + negrito.Height, direita - 24, Height - 14 - negrito.Height),
                     ForeColor, TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);

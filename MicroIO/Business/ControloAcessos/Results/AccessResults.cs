@@ -43,7 +43,10 @@ namespace MicroIO.Business.ControloAcessos.Results
             "Perfil não permite o ponto: {0}{1}"
         };
 
-        private const string FormatoData = "yyyy-MM-dd HH:mm:ss";
+        /// <summary>
+        /// Com os milésimos, para os movimentos do mesmo segundo ficarem pela ordem na grelha
+        /// </summary>
+        private const string FormatoData = "yyyy-MM-dd HH:mm:ss.fff";
 
         public Results Resultado { get; private set; }
         public Utilizador Ut { get; private set; }
@@ -83,7 +86,7 @@ namespace MicroIO.Business.ControloAcessos.Results
         {
             string[] c = frame.Split(new[] { '|' }, 7);
             Resultado = (Results)int.Parse(c[0]);
-            Hora = DateTime.ParseExact(c[1], FormatoData, CultureInfo.InvariantCulture);
+            Hora = DateTime.Parse(c[1], CultureInfo.InvariantCulture);
             Ut = Utilizador.SelectByID(Sige3AppBase.Database, long.Parse(c[2]));
             Cartao = Cartao.GetByID(long.Parse(c[3]));
             AcessoPonto = AcessoPonto.Select(Sige3AppBase.Database, long.Parse(c[4]));

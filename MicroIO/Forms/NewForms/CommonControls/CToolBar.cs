@@ -15,6 +15,7 @@ namespace MicroIO.Forms.NewForms.CommonControls
         public CToolBar(IContainer container)
         {
             container.Add(this);
+            CanOverflow = false;
         }
 
         public int NumberOfColumns { get; set; }
@@ -22,7 +23,6 @@ namespace MicroIO.Forms.NewForms.CommonControls
         public CToolBarItem AddCommand<T>(string text, Icon icon, Func<T, object> f, string actionName, string shortcut)
         {
             CToolBarItem item = new CToolBarItem(text, icon, ImageScalingSize, () => f(default(T)), actionName);
-            item.TextImageRelation = TextImageRelation.ImageAboveText;
             if (shortcut != "") item.ToolTipText = text + " (" + shortcut + ")";
             Items.Add(item);
             return item;
@@ -31,9 +31,29 @@ namespace MicroIO.Forms.NewForms.CommonControls
         public CToolBarItem AddDialogCommand<T>(ToolStripDropDown dropDown, string text, Icon icon, Func<T, object> f, string actionName)
         {
             CToolBarItem item = new CToolBarItem(text, icon, dropDown.ImageScalingSize, () => f(default(T)), actionName);
-            item.TextImageRelation = TextImageRelation.ImageBeforeText;
             dropDown.Items.Add(item);
             return item;
+        }
+
+        /// <summary>
+        /// Dentro de um ToolStripPanel, o ToolStrip do Mono não cresce com os itens: a barra mede-se
+        /// (a altura pelo item mais alto; a largura ocupa a fila do painel, porque o Mono mede mal os
+        /// botões de menu com imagens escaladas)
+        /// </summary>
+        protected override void OnItemAdded(ToolStripItemEventArgs e)
+        {
+            base.OnItemAdded(e);
+            int largura = Padding.Horizontal + 12;
+            int altura = 0;
+            foreach (ToolStripItem item in Items)
+            {
+                Size tamanho = item.GetPreferredSize(Size.Empty);
+                largura += tamanho.Width + item.Margin.Horizontal;
+                altura = Math.Max(altura, tamanho.Height + item.Margin.Vertical);
+            }
+            if (Parent != null) largura = Math.Max(largura, Parent.ClientSize.Width - Left);
+            AutoSize = false;
+            Size = new Size(largura, altura + Padding.Vertical);
         }
     }
 
@@ -49,6 +69,7 @@ namespace MicroIO.Forms.NewForms.CommonControls
             this.comando = comando;
             Text = text;
             DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
+            TextImageRelation = TextImageRelation.ImageBeforeText;
             if (icon != null) Image = new Icon(icon, tamanho).ToBitmap();
             Enabled = actionName == "" || (Sige3AppBase.Info.Operator != null && Sige3AppBase.Info.Operator.TemAccao(actionName));
         }
@@ -61,7 +82,7 @@ namespace MicroIO.Forms.NewForms.CommonControls
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            comando();
+            if (Enabled) comando();
         }
     }
 }

@@ -57,7 +57,7 @@ namespace MicroIO.Forms.Visual.FotoSlide
             Rectangle area = new Rectangle(Padding.Left, Padding.Top, Width - Padding.Horizontal, Height - Padding.Vertical);
             int legenda = Font.Height * 3 + 6;
             int altura = area.Height - legenda - 8;
-            int largura = Math.Max(altura * 3 / 4, 130);
+            int largura = Math.Max(altura * 3 / 4, 150);
             int x = area.Left;
             foreach (Foto foto in fotos)
             {

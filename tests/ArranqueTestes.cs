@@ -1,0 +1,110 @@
+using System.Linq;
+using System.Windows.Forms;
+using MicroIO.Applications;
+using MicroIO.Business.Operadores;
+using MicroIO.Forms.NewForms.CommonControls;
+using MicroIO.Forms.SIGE3;
+using MicroIO.Sige3.Business;
+using Monitorizacao;
+using Xunit;
+
+namespace Testes
+{
+    /// <summary>
+    /// Issue 2: login, janela principal, Sobre, Sair, ícone da bandeja e segurança da barra
+    /// </summary>
+    public class ArranqueTestes : Ambiente
+    {
+        [Fact]
+        public void LoginRecusaParErradoEOperadorVazioEAceitaOCerto()
+        {
+            Sige3AppBase.Info.Operator = null;
+            frmLogin login = (frmLogin)new Program().GetFormLogin();
+            ResponderMensagens(DialogResult.OK);
+
+            login.txtOperador.Text = "admin";
+            login.txtPassword.Text = "errada";
+            login.Entrar();
+            Assert.Equal(DialogResult.None, login.DialogResult);
+            Assert.Null(Sige3AppBase.Info.Operator);
+
+            login.txtOperador.Text = " ";
+            login.Entrar();
+            Assert.Equal(DialogResult.None, login.DialogResult);
+            Assert.Equal(new[] { "Operador ou palavra-passe inválidos!", "Introduza o operador!" }, Mensagens);
+
+            login.txtOperador.Text = "porteiro";
+            login.txtPassword.Text = "porteiro";
+            login.Entrar();
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            Assert.Equal("Joaquim Manuel Porteiro", Sige3AppBase.Info.Operator.Nome);
+        }
+
+        [Fact]
+        public void MainMostraVersaoOperadorELicenciado()
+        {
+            Main main = new Main();
+            Assert.Equal("Monitorização - " + Sige3AppBase.Info.Application.Version, main.Text);
+            Assert.Equal("Operador: Administrador Sistema", Campo<ToolStripStatusLabel>(main, "tblOperador").Text);
+            Assert.Equal("Licenciado a: Escola Secundária Exemplo", Campo<ToolStripStatusLabel>(main, "tblLicense").Text);
+        }
+
+        [Fact]
+        public void SobreMostraVersaoELicenciadoEFechaComUmClique()
+        {
+            frmAbout sobre = new frmAbout();
+            sobre.Show();
+            Assert.Equal("Monitorização - " + Sige3AppBase.Info.Application.Version, Campo<Label>(sobre, "lVersao").Text);
+            Assert.Equal("Escola Secundária Exemplo", Campo<Label>(sobre, "lLicense").Text);
+            Chamar(sobre, "frmAbout_Click", sobre, System.EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, sobre.DialogResult);
+            Assert.True(sobre.IsDisposed || !sobre.Visible);
+        }
+
+        [Fact]
+        public void SairPerguntaENaoMantemOProgramaESimFecha()
+        {
+            MioApplicationBase.ForceClosing = false;
+            Main main = new Main();
+            main.Show();
+            ResponderMensagens(DialogResult.No);
+            main.Close();
+            Assert.True(main.Visible);
+            Assert.Equal("Tem a certeza que deseja sair?", Mensagens.Single());
+
+            ResponderMensagens(DialogResult.Yes);
+            main.Close();
+            Assert.False(main.Visible);
+            // Os leitores ficam desligados: uma leitura já não é registada
+            MioApplicationBase.Hardware.CardReaders.Leitores.Add(new MicroIO.Applications.Hard.Periferico { refAcessoPonto = 1, io = MicroIO.Types.Enums2.AccessTypes.Entrada });
+            MioApplicationBase.Hardware.CardReaders.CartaoLido(MioApplicationBase.Hardware.CardReaders.Leitores[0], 1001);
+            Assert.Equal(0, Numero("SELECT COUNT(*) FROM UtilizadorAcesso"));
+        }
+
+        [Fact]
+        public void CliqueNoIconeDaBandejaRestauraAJanela()
+        {
+            Main main = new Main();
+            main.Show();
+            main.WindowState = FormWindowState.Minimized;
+            Chamar(main, "notifyIcon1_MouseClick", main, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Assert.Equal(FormWindowState.Normal, main.WindowState);
+        }
+
+        [Fact]
+        public void ComandoSemAccaoNoPerfilFicaIndisponivel()
+        {
+            Sige3AppBase.Info.Operator = Operador.Autenticar(db, "porteiro", "porteiro");
+            Main main = new Main();
+            main.Show();
+            Eventos();
+            CToolBar barra = Campo<CToolBar>(main, "Tools");
+            bool Activo(string texto) => barra.Items.Cast<ToolStripItem>().Single(i => i.Text == texto).Enabled;
+            Assert.False(Activo("Cartão de Substituição"));
+            Assert.False(Activo("Controlo de Visitantes"));
+            Assert.True(Activo("Movimento Manual"));
+            Assert.True(Activo("Pesquisar Acessos"));
+            Assert.True(Activo("Actualizar"));
+        }
+    }
+}
