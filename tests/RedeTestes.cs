@@ -83,9 +83,7 @@ namespace Testes
             livre.Start();
             porto = ((IPEndPoint)livre.LocalEndpoint).Port;
             livre.Stop();
-            // Compilado com --artifacts-path ou na pasta de cada projecto
-            string exe = new[] { "../../Router/debug", "../../../../stubs/Router/bin/Debug/net48" }
-                .Select(d => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, d, "Router.exe")).First(File.Exists);
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Router.exe");
             Process router = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + porto) { UseShellExecute = false, RedirectStandardOutput = true });
             router.StandardOutput.ReadLine();
             return router;
