@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Compila tudo e corre todos os testes (sob xvfb-run, que dá o ecrã que as janelas precisam)
-set -e
+set -eo pipefail
 cd "$(dirname "$0")"
 dotnet build Monitorizacao.slnx -nologo -v q
-xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Testes.dll
+xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/bin/Debug/net48/Testes.dll \
+  | tee /dev/stderr | awk '/Total:/ { gsub(",", ""); print $3 - $5 - $7 - $9 " passed, " $5 + $7 " failed" }'
