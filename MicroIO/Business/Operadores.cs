@@ -1,5 +1,5 @@
-using System;
 using System.Data;
+using MicroIO.Business.Utilizadores;
 using MicroIO.Data;
 
 namespace MicroIO.Business.Operadores
@@ -27,9 +27,9 @@ namespace MicroIO.Business.Operadores
             DataTable t = database.Query("SELECT OperadorID, Nome, refPerfil FROM Operador WHERE Login = @p0 AND Password = @p1", login, password);
             if (t.Rows.Count == 0) return null;
             Operador op = new Operador(database);
-            op.OperadorID = Convert.ToInt64(t.Rows[0]["OperadorID"]);
+            op.OperadorID = Campo.Long(t.Rows[0]["OperadorID"]);
             op.Nome = t.Rows[0]["Nome"].ToString();
-            op.refPerfil = t.Rows[0]["refPerfil"] is DBNull ? 0 : Convert.ToInt64(t.Rows[0]["refPerfil"]);
+            op.refPerfil = Campo.Long(t.Rows[0]["refPerfil"]);
             return op;
         }
 
