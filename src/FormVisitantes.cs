@@ -372,6 +372,7 @@ namespace Monitorizacao
                 }
                 else
                 {
+                    this.utAcesso.Utilizador = null;
                     visual_insucesso();
                     this.mioWizard1.NextTo(this.mioWizardPage7);
                 }

@@ -24,7 +24,7 @@ namespace Testes
     public abstract class Ambiente : IDisposable
     {
         protected Database db;
-        private readonly string _ficheiro = Path.Combine(Path.GetTempPath(), "monitorizacao-" + Guid.NewGuid() + ".db");
+        protected readonly string _ficheiro = Path.Combine(Path.GetTempPath(), "monitorizacao-" + Guid.NewGuid() + ".db");
 
         protected Ambiente()
         {

@@ -82,13 +82,41 @@ namespace Testes
         }
 
         [Fact]
-        public void CliqueNoIconeDaBandejaRestauraAJanela()
+        public void CliqueNoIconeDaBandejaRestauraAJanelaSemMostrarOSplash()
         {
-            Main main = new Main();
-            main.Show();
-            main.WindowState = FormWindowState.Minimized;
-            Chamar(main, "notifyIcon1_MouseClick", main, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-            Assert.Equal(FormWindowState.Normal, main.WindowState);
+            // O programa arranca como Sige3App.Run o arranca, com login de admin
+            System.Environment.SetEnvironmentVariable("BaseDados", _ficheiro);
+            System.Environment.SetEnvironmentVariable("Posto", "POSTO1");
+            Program programa = new Program();
+            FormWindowState estado = FormWindowState.Minimized;
+            bool splashAberto = true;
+            Timer passo = new Timer { Interval = 50 };
+            passo.Tick += (s, e) =>
+            {
+                frmLogin login = Application.OpenForms.OfType<frmLogin>().FirstOrDefault();
+                Main main = Application.OpenForms.OfType<Main>().FirstOrDefault(m => m.Visible);
+                if (login != null)
+                {
+                    login.txtOperador.Text = login.txtPassword.Text = "admin";
+                    login.Entrar();
+                }
+                else if (main != null)
+                {
+                    passo.Stop();
+                    main.WindowState = FormWindowState.Minimized;
+                    Chamar(main, "OnSizeChanged", System.EventArgs.Empty);
+                    Chamar(main, "notifyIcon1_MouseClick", main, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Eventos();
+                    estado = main.WindowState;
+                    splashAberto = Application.OpenForms.Cast<Form>().Contains(programa.SplashForm);
+                    main.Close();
+                }
+            };
+            passo.Start();
+            Program.Run(programa);
+            Assert.Equal(FormWindowState.Normal, estado);
+            // O splash fecha-se no login: no Mono, mudar ShowInTaskbar de uma janela escondida volta a mostrá-la
+            Assert.False(splashAberto);
         }
 
         [Fact]

@@ -103,6 +103,8 @@ namespace Testes
             Seguinte(assistente);
             Assert.True(Campo<Label>(form, "mioLabel_cardSubsSucess").Visible);
             Assert.Equal("0|1", Cartao(9003));
+            // O cartão da Carla que o 9003 substituía volta a activo
+            Assert.Equal("3|1", Cartao(1003));
             form.Close();
 
             // Sem cartões atribuídos Libertar fica desligado

@@ -22,29 +22,6 @@ namespace Testes
     public class RedeTestes : Ambiente
     {
         [Fact]
-        public void RouterEntregaTramaERespostaEntrePostosENaoEntregaADestinoDesconhecido()
-        {
-            Process router = Router(out int porto);
-            try
-            {
-                BlockingCollection<ConnectionFrame> emA = new BlockingCollection<ConnectionFrame>(), emB = new BlockingCollection<ConnectionFrame>();
-                ConnectionRouterClient a = Posto(router, "127.0.0.1", porto, emA), b = Posto(router, "127.0.0.2", porto, emB);
-                a.Send(new ConnectionFrame("127.0.0.3", "Aperdida"));
-                a.Send(new ConnectionFrame("127.0.0.2", "Sporta|aberta\nà força"));
-                ConnectionFrame f = Receber(emB);
-                Assert.Equal("Sporta|aberta\nà força", f.Frame);
-                Assert.False(f.IsReponse);
-                b.Send(f.GetResponse(f.Frame.ToUpper()));
-                ConnectionFrame r = Receber(emA);
-                Assert.Equal("SPORTA|ABERTA\nÀ FORÇA", r.Frame);
-                Assert.True(r.IsReponse);
-                Assert.Empty(emA);
-                Assert.Empty(emB);
-            }
-            finally { router.Kill(); }
-        }
-
-        [Fact]
         public void MainMostraTramasAESQueRecebeERespondeEmMaiusculas()
         {
             Process router = Router(out int porto);

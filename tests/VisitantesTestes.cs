@@ -113,6 +113,28 @@ namespace Testes
         }
 
         [Fact]
+        public void CartaoQueNaoSePodeAtribuirAcabaEmErroSemRegistarNada()
+        {
+            db.Execute("UPDATE Cartao SET refUtilizador = NULL WHERE CardNumber = 8004");
+            Abrir("mioRadio_pesqVisitante");
+            Escolher("grid_PesquisaVisitantes", 0);
+            Seguinte(assistente);
+            Controlo<MioCheckBox>("mioCheckBox_AtribuirCartao").Checked = true;
+            Seguinte(assistente);
+            // Nenhum cartão escolhido; voltar à página 4 e avançar deixa o Seguinte ligado
+            Controlo<MioDataGridSearch>("grid_Cartao").ClearSelection();
+            Anterior(assistente);
+            Seguinte(assistente);
+            Seguinte(assistente);
+
+            Assert.Same(Controlo<MioWizardPage>("mioWizardPage7"), Pagina(assistente));
+            Assert.True(Controlo<MioLabel>("mioLabel_insucesso").Visible);
+            Assert.False(Controlo<MioLabel>("mioLabel_sucesso").Visible);
+            Assert.Equal(0, Numero("SELECT COUNT(*) FROM UtilizadorAcesso"));
+            Assert.Equal(0, Numero("SELECT COUNT(*) FROM Cartao WHERE refUtilizador = 8"));
+        }
+
+        [Fact]
         public void VisitanteExistenteComCartaoSaiEPerfilActualizado()
         {
             Abrir("mioRadio_pesqVisitante");

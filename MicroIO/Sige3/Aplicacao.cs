@@ -77,7 +77,7 @@ namespace MicroIO.Sige3.Business.Applications
             Application.DoEvents();
             forms.DuringSplash();
             if (forms.GetFormLogin().ShowDialog() != DialogResult.OK) return;
-            app.SplashForm.Hide();
+            app.SplashForm.Close();
 
             string posto = Definicao("Posto");
             Sige3AppBase.Info.Computer = Posto.SelectByNome(Sige3AppBase.Database, string.IsNullOrEmpty(posto) ? Environment.MachineName : posto);

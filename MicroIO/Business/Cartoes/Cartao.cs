@@ -123,10 +123,12 @@ namespace MicroIO.Business.Cartoes
         }
 
         /// <summary>
-        /// Tira o cartão ao utilizador e grava-o livre
+        /// Tira o cartão ao utilizador e grava-o livre; os cartões do utilizador em substituição voltam a activos
         /// </summary>
         public void Libertar()
         {
+            db.Execute("UPDATE Cartao SET Estado = @p1 WHERE refUtilizador = @p0 AND Estado = @p2",
+                refUtilizador, (int)CartaoEstados.Ativo, (int)CartaoEstados.EmSubstituicao);
             Utilizador = null;
             refUtilizador = 0;
             Update();
