@@ -177,6 +177,8 @@ namespace Monitorizacao
             }
             else if (!mioRadioButton_num.Checked && mioRadioButton_pesq.Checked)
             {
+                // Back from a user refused on page 3.
+                mioWizard1.NextEnabled = grid_utilizador.SelectedRows.Count > 0;
             }
         }
 
@@ -201,7 +203,14 @@ namespace Monitorizacao
                         ut = (Utilizador)grid_utilizador.SelectedRows[0].DataBoundItem;
                         cartaoUt.SelectByCardNumber(((Utilizador)grid_utilizador.SelectedRows[0].DataBoundItem).CardNumber);
                     }
-                    mioWizard1.NextTo(mioWizardPage4);
+                    // As in the number flow, a user who already holds a replacement card, or whose
+                    // card is not in normal use, is refused here with Next off.
+                    bool japossui = japossuisubs(ut);
+                    mioLabel_japossui.Visible = japossui;
+                    if (japossui || !cartaoUt.IsNormal)
+                        mioWizard1.NextEnabled = false;
+                    else
+                        mioWizard1.NextTo(mioWizardPage4);
 
                 }
                 catch
@@ -290,11 +299,10 @@ namespace Monitorizacao
                     mioTextBox_CardSubs.Text = cartaoSubs.CardNumber.ToString();
                     mioTextBox_cardUt.TextAlign = HorizontalAlignment.Center;
                     mioTextBox_CardSubs.TextAlign = HorizontalAlignment.Center;
-                    sucesso();
 
                     // The original card is marked EmSubstituicao and saved before the substitute
                     // is assigned and activated. If a later step throws, the original stays in
-                    // that state with no active substitute.
+                    // that state with no active substitute, and success is not shown.
                     cartaoUt.Estado = CartaoEstados.EmSubstituicao;
                     cartaoUt.Update("MASTER_CODE_PLACEHOLDER");
                     
@@ -305,6 +313,7 @@ namespace Monitorizacao
 
                     cartaoSubs.Estado = CartaoEstados.Ativo;
                     cartaoSubs.Update("MASTER_CODE_PLACEHOLDER");
+                    sucesso();
                 }
                 else
                 {

@@ -135,12 +135,13 @@ namespace Monitorizacao
         /// Runs the access check when page 6 is entered. A permitted result skips straight to page
         /// 5, which records it. A refusal keeps the operator on page 6 with the reason shown, and
         /// pressing Next overrides it. A null result or an exception goes to the failure page
-        /// without storing a result.
+        /// without storing a result, and drops the one an earlier check stored.
         /// </summary>
         private void mioWizardPage6_ShowFromNext(object sender, EventArgs e)
         {
             try
             {
+                _res = null;
                 if (utAcesso == null || ut == null)
                 {
                     visualInsucesso();
@@ -219,7 +220,8 @@ namespace Monitorizacao
         }
 
         /// <summary>
-        /// Going back on the card-number path skips page 3.
+        /// Going back on the card-number path skips page 3. Next follows the card found or the grid
+        /// row still selected.
         /// </summary>
         private void mioWizardPage3_ShowFromBack(object sender, System.EventArgs e)
         {
@@ -228,7 +230,7 @@ namespace Monitorizacao
             {
                 mioWizard1.BackTo(mioWizardPage2);
             }
-            mioWizard1.NextEnabled = false;
+            mioWizard1.NextEnabled = mioRadioButton_num.Checked ? ut != null : mioDataGridSearch1.SelectedRows.Count > 0;
         }
 
         private void mioWizardPage4_ShowFromNext(object sender, System.EventArgs e)

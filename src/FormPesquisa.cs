@@ -95,8 +95,8 @@ namespace Monitorizacao
 
 
         /// <summary>
-        /// Binds the results and hides the columns made redundant by the chosen mode. Columns are
-        /// only ever hidden here, never shown again.
+        /// Binds the results and hides the columns made redundant by the chosen mode. A date search
+        /// keeps the date and hour columns, which tell when each access happened.
         /// </summary>
         void refresh_grid_pesquisa(UtilizadorAcessoList lista)
         {
@@ -110,8 +110,8 @@ namespace Monitorizacao
             // changes what gets hidden.
             if (this.mioRadioButton_datas.Checked && !this.mioRadioButton_ut.Checked && !this.mioRadioButton_local.Checked)
             {
-                this.grid_pesquisa.Columns[3].Visible = false;
-                this.grid_pesquisa.Columns[2].Visible = false;
+                this.grid_pesquisa.Columns[3].Visible = true;
+                this.grid_pesquisa.Columns[2].Visible = true;
 
             }
             if (!this.mioRadioButton_datas.Checked && this.mioRadioButton_ut.Checked && !this.mioRadioButton_local.Checked)
@@ -225,11 +225,11 @@ namespace Monitorizacao
 
                     _lista.SelectByPeriodo(begin_date, end_date);
 
-                    // no_items closes the window, yet the method still carries on into the grid
-                    // refresh below.
+                    // no_items closes the window, so nothing below runs on it.
                     if (_lista.Count == 0)
                     {
                         this.no_items();
+                        return;
                     }
 
 
@@ -269,6 +269,7 @@ namespace Monitorizacao
                         if (_lista.Count == 0)
                         {
                             this.no_items();
+                            return;
                         }
 
                         this.refresh_grid_pesquisa(_lista);
@@ -306,6 +307,7 @@ namespace Monitorizacao
                             if (_lista.Count == 0)
                             {
                                 this.no_items();
+                                return;
                             }
 
                             this.refresh_grid_pesquisa(_lista);

@@ -78,8 +78,8 @@ namespace Monitorizacao
             if (_utAcesso.Utilizador == null)
                 return;
 
-            var FormUtilFicha = new FormUtilizadorEvento(_utAcesso, parent);
-            FormUtilFicha.ShowDialog();
+            using (var FormUtilFicha = new FormUtilizadorEvento(_utAcesso, parent))
+                FormUtilFicha.ShowDialog();
         }
 
         /// <summary>

@@ -180,6 +180,8 @@ namespace Monitorizacao
                 this.grid_cardSubs.Visible = false;
                 this.grid_PesquisaVisitantes.Show_integrated_search = true;
                 this.grid_PesquisaVisitantes.Refresh();
+                // Page 1 cleared the visitor, so the row still selected is taken again.
+                SelecUtilizador(null, null);
                 // Next is possible only when the search grid has rows to select from.
                 this.mioWizard1.NextEnabled = this.grid_PesquisaVisitantes.Rows.Count > 0;
             }
@@ -345,9 +347,8 @@ namespace Monitorizacao
         private void mioWizardPage6_ShowFromNext(object sender, EventArgs e)
         {
             this.mioWizardHeader1.Description = "Seleccione o Perfil de Acesso e o Motivo da visita.";
-            // Next is disabled only when both lists are empty. Either one alone having items keeps
-            // it enabled.
-            if (this.mioComboBox_perfilAcesso.Items.Count == 0 && this.mioComboBox_motivo.Items.Count == 0)
+            // Next is disabled when either list is empty, since both choices are needed.
+            if (this.mioComboBox_perfilAcesso.Items.Count == 0 || this.mioComboBox_motivo.Items.Count == 0)
             {
                 this.mioWizard1.NextEnabled = false;
             }
@@ -561,14 +562,16 @@ namespace Monitorizacao
         /// <summary>
         /// Creates a visitor in stages. InsertTemp first, so the record exists before its fields
         /// are filled, then Update. After that come a custom record and membership in a group.
-        /// Returns true only when the group insert also succeeds.
+        /// Returns true only when the group insert also succeeds. Coming back to the data page and
+        /// forward again only updates the visitor this pass created.
         /// </summary>
         private bool novoVisitante()
         {
             try
             {
-                Utilizador ut = new Utilizador(Sige3AppBase.Database);
-                ut.InsertTemp();
+                bool novo = this.ut.UtilizadorID == 0;
+                Utilizador ut = novo ? new Utilizador(Sige3AppBase.Database) : this.ut;
+                if (novo) ut.InsertTemp();
                 ut.deleted = Deleteds.NotDeleted;
                 ut.NomeCompleto = this.mioTextBox_nome.Text;
                 ut.Nome = this.mioTextBox_nome.Text;
@@ -585,6 +588,7 @@ namespace Monitorizacao
 
                 if (ut.Update())
                 {
+                    if (!novo) return true;
                     //Visitante na CustomUtilizador com nif=0
                     CustomUtilizador cu = new CustomUtilizador(Sige3AppBase.Database);
                     cu.refUtilizador = ut.ID;

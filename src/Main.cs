@@ -183,8 +183,9 @@ namespace Monitorizacao
                 MicroIO.Applications.MioApplicationBase.Hardware.CardReaders.Disconnect(cardreaded);
                 if (_crc != null)
                 {
-                    // Set before Stop so any code that checks _stop sees the shutdown.
+                    // Set before Stop so a reconnect tick that checks _stop does not connect again.
                     _stop = true;
+                    if (_reconnect != null) _reconnect.Dispose();
                     _crc.Stop();
                 }
             }
@@ -377,12 +378,12 @@ namespace Monitorizacao
         /// <summary>
         /// The timer is stopped before connecting, so a slow Connect does not get a second
         /// overlapping tick. It is only re-armed on failure, which retries every 5 seconds until a
-        /// connect succeeds.
+        /// connect succeeds or the form closes.
         /// </summary>
         void _reconnect_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
             _reconnect.Enabled = false;
-            if (_crc != null)
+            if (_crc != null && !_stop)
             {
                 if (!_crc.Connect())
                     _reconnect.Enabled = true;
@@ -461,10 +462,16 @@ namespace Monitorizacao
         /// <summary>
         /// The first character picks the payload type: 'A' is an access result and 'S' is a
         /// security event. The rest is parsed by the matching constructor. Empty frames and any
-        /// other prefix are ignored.
+        /// other prefix are ignored. It re-enters itself on the UI thread, so the list bound to the
+        /// grid is only changed there.
         /// </summary>
         void RaiseNewFrameReceived(string frame)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new Action<string>(RaiseNewFrameReceived), new Object[] { frame });
+                return;
+            }
             if (String.IsNullOrEmpty(frame)) return;
             if (frame[0] == 'A')
             {
@@ -522,7 +529,7 @@ namespace Monitorizacao
 
         internal void ActivaAcessoPlaca(MicroIO.Business.ControloAcessos.AcessoPonto acessoPonto, MicroIO.Types.Enums2.AccessTypes tipo)
         {
-            if (acessoPonto == null) return;
+            if (acessoPonto == null || _crc == null) return;
             MicroIO.Business.Config.RedeSIGE.Postos.Posto posto = acessoPonto.GetPostoEnvio();
             if (posto != null)
             {

@@ -67,10 +67,11 @@ namespace Monitorizacao {
         /// Mostrar o formulario
         /// </summary>
         public static DialogResult Run() {
-            frmAbout target = new frmAbout();
-            target.BringToFront();
-            // Blocks until a tick or a click closes the form.
-            return target.ShowDialog();
+            using (frmAbout target = new frmAbout()) {
+                target.BringToFront();
+                // Blocks until a tick or a click closes the form.
+                return target.ShowDialog();
+            }
         }
 
         #endregion

@@ -39,6 +39,15 @@ namespace Testes
             // Pesquisa: voltar dos cartões livres sem nenhum escolhido deixa o Seguinte com o utilizador escolhido
             DataGridView livres = Campo<DataGridView>(form, "grid_cartao");
             Seguinte(assistente);
+            // Carla Sousa já tem o cartão de substituição 9003: fica recusada na página 3
+            DataGridView utilizadores = Campo<DataGridView>(form, "grid_utilizador");
+            utilizadores.CurrentCell = utilizadores.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "Carla Sousa").Cells[0];
+            Seguinte(assistente);
+            Assert.Same(Campo<MioWizardPage>(form, "mioWizardPage3"), Pagina(assistente));
+            Assert.True(Campo<Label>(form, "mioLabel_japossui").Visible);
+            Assert.False(assistente.NextEnabled);
+            Anterior(assistente);
+            utilizadores.CurrentCell = utilizadores.Rows[0].Cells[0];
             Seguinte(assistente);
             livres.ClearSelection();
             Anterior(assistente);

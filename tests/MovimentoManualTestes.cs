@@ -21,8 +21,7 @@ namespace Testes
 
         public MovimentoManualTestes()
         {
-            // Sem router (Ambiente) não há barreira a abrir
-            db.Execute("UPDATE Parametro SET Valor = '0' WHERE Nome = 'MicroIO.Business.MioApplication.SIGE.Params.Acessos.ManualActivaPlaca'");
+            // Com ManualActivaPlaca (dados de exemplo) e sem router (Ambiente): não há barreira a abrir
             main = new Main();
             main.Show();
             FormEntradaManual.Run(main);
@@ -95,6 +94,31 @@ namespace Testes
             Assert.Equal(2L, r["AcessoTipo"]);
             Assert.Equal(1L, r["Manual"]);
             Assert.Equal("Manual: Visita", r["Motivo"]);
+        }
+
+        [Fact]
+        public void VerificacaoQueFalhaDepoisDeUmaRecusaNaoRegistaARecusa()
+        {
+            ResponderMensagens(DialogResult.OK);
+            Campo<MioRadioButton>(form, "mioRadioButton_pesquisa").Checked = true;
+            Seguinte(assistente);
+            MioDataGridSearch grelha = Campo<MioDataGridSearch>(form, "mioDataGridSearch1");
+            grelha.ClearSelection();
+            grelha.Rows[1].Selected = true;
+            Seguinte(assistente);
+            Seguinte(assistente);
+            Assert.Equal("Cartão fora da validade: entrada em Entrada Principal", Campo<MioLabel>(form, "lbMotivo").Text);
+
+            // De volta à página 3 e a verificação de Ana falha na base de dados
+            Anterior(assistente);
+            Anterior(assistente);
+            grelha.ClearSelection();
+            grelha.Rows[0].Selected = true;
+            Seguinte(assistente);
+            db.Execute("ALTER TABLE AcessoRegraUtilizador RENAME TO Outra");
+            Seguinte(assistente);
+            Assert.Single(Mensagens);
+            Assert.Equal(0, Numero("SELECT COUNT(*) FROM UtilizadorAcesso"));
         }
     }
 }

@@ -75,7 +75,7 @@ namespace Testes
         }
 
         [Fact]
-        public void PorDatasListaOPeriodoSemDataEHoraENadaEncontradoFechaAJanela()
+        public void PorDatasListaOPeriodoComDataEHoraENadaEncontradoFechaAJanela()
         {
             Ler(1001);
             Ler(1002);
@@ -86,7 +86,7 @@ namespace Testes
             Campo<MioDateTimePicker>(form, "mioDateTimePicker_end_hour").Value = DateTime.Today.AddHours(23).AddMinutes(59);
             Seguinte(assistente);
             Assert.Equal(new[] { "Acesso permitido: entrada em Entrada Principal" }, Motivos());
-            Assert.Equal(new[] { true, true, false, false, true, true, true, true }, Visiveis());
+            Assert.All(Visiveis(), Assert.True);
 
             ResponderMensagens(DialogResult.OK);
             Abrir("mioRadioButton_datas");

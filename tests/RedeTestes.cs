@@ -36,9 +36,12 @@ namespace Testes
                 ConnectionRouterClient posto2 = Posto(router, "127.0.0.2", porto, respostas);
                 posto2.Send(new ConnectionFrame("127.0.0.1", "A7|2026-01-02 08:30:00|2|2|1|1|"));
                 posto2.Send(new ConnectionFrame("127.0.0.1", "S2026-01-02 08:31:00|2|1|Porta forçada"));
+                // A trama recebida só muda a lista da grelha na thread da interface
+                Assert.Equal("A7|2026-01-02 08:30:00|2|2|1|1|", Receber(respostas).Frame);
+                System.Threading.Thread.Sleep(300);
+                Assert.Equal(0, Campo<AcessoEventoList>(main, "lista").Count);
                 DataGridView grid = Campo<DataGridView>(main, "grid");
                 for (int i = 0; i < 50 && grid.Rows.Count < 2; i++) Eventos();
-                Assert.Equal("A7|2026-01-02 08:30:00|2|2|1|1|", Receber(respostas).Frame);
                 Assert.Equal("S2026-01-02 08:31:00|2|1|PORTA FORÇADA", Receber(respostas).Frame);
                 Assert.Equal(new[]
                 {

@@ -76,6 +76,10 @@ namespace Testes
             Controlo<MioTextBox>("mioTextBox_nome").Text = "Rui Visitante";
             Controlo<MioTextBox>("mioTextBox_empresa").Text = "Empresa Teste";
             Controlo<MioTextBox>("mioTextBox_Morada").Text = "Rua A, 1";
+            Controlo<MioTextBox>("mioTextBox_telemovel").Text = "900000000";
+            Seguinte(assistente);
+            // Voltar aos dados e corrigir o telemóvel não cria outro visitante
+            Anterior(assistente);
             Controlo<MioTextBox>("mioTextBox_telemovel").Text = "911111111";
             Seguinte(assistente);
             Controlo<MioCheckBox>("mioCheckBox_AtribuirCartao").Checked = true;
@@ -87,6 +91,7 @@ namespace Testes
 
             Assert.True(Sucesso);
             Assert.Empty(Mensagens);
+            Assert.Equal(1, Numero("SELECT COUNT(*) FROM Utilizador WHERE Nome = 'Rui Visitante'"));
             long id = Numero("SELECT UtilizadorID FROM Utilizador WHERE Nome = 'Rui Visitante' AND Empresa = 'Empresa Teste' AND Morada = 'Rua A, 1' AND Telemovel = '911111111' AND deleted = 0");
             Assert.Equal(1, Numero("SELECT COUNT(*) FROM CustomUtilizador WHERE refUtilizador = @p0 AND nif = '000000000'", id));
             Assert.Equal(3, Numero("SELECT refGrupo FROM UtilizadorGrupos WHERE refUtilizador = @p0", id));
@@ -139,6 +144,9 @@ namespace Testes
         {
             Abrir("mioRadio_pesqVisitante");
             Escolher("grid_PesquisaVisitantes", 0);
+            // Voltar à página 1 e seguir com a mesma linha escolhida
+            Anterior(assistente);
+            Seguinte(assistente);
             Seguinte(assistente);
             // Hugo Santos já tem o cartão 8004: não pode receber outro
             Assert.False(Controlo<MioCheckBox>("mioCheckBox_AtribuirCartao").Enabled);
