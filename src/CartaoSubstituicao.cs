@@ -201,7 +201,7 @@ namespace Monitorizacao
                     if (grid_utilizador.SelectedRows.Count == 1)
                     {
                         ut = (Utilizador)grid_utilizador.SelectedRows[0].DataBoundItem;
-                        cartaoUt.SelectByCardNumber(((Utilizador)grid_utilizador.SelectedRows[0].DataBoundItem).CardNumber);
+                        cartaoUt.SelectByCardNumber(ut.CardNumber);
                     }
                     // As in the number flow, a user who already holds a replacement card, or whose
                     // card is not in normal use, is refused here with Next off.

@@ -212,15 +212,15 @@ namespace Monitorizacao
                     // The date comes from the day picker and the hour and minute from the hour
                     // picker, with seconds set to 0. A day picker at 09:12 and an hour picker at
                     // 14:37:52 give 14:37:00 on the picked day.
-                    DateTime begin_date = new DateTime((int)
-                     (this.mioDateTimePicker_ini_day.Value.Year), (int)(this.mioDateTimePicker_ini_day.Value.Month),
-                     (int)(this.mioDateTimePicker_ini_day.Value.Day), (int)(this.mioDateTimePicker_ini_hour.Value.Hour)
-                     , (int)(this.mioDateTimePicker_ini_hour.Value.Minute), 0);
+                    DateTime begin_date = new DateTime(
+                     this.mioDateTimePicker_ini_day.Value.Year, this.mioDateTimePicker_ini_day.Value.Month,
+                     this.mioDateTimePicker_ini_day.Value.Day, this.mioDateTimePicker_ini_hour.Value.Hour
+                     , this.mioDateTimePicker_ini_hour.Value.Minute, 0);
 
-                    DateTime end_date = new DateTime((int)
-                     (this.mioDateTimePicker_end_day.Value.Year), (int)(this.mioDateTimePicker_end_day.Value.Month),
-                     (int)(this.mioDateTimePicker_end_day.Value.Day), (int)(this.mioDateTimePicker_end_hour.Value.Hour)
-                     , (int)(this.mioDateTimePicker_end_hour.Value.Minute), 0);
+                    DateTime end_date = new DateTime(
+                     this.mioDateTimePicker_end_day.Value.Year, this.mioDateTimePicker_end_day.Value.Month,
+                     this.mioDateTimePicker_end_day.Value.Day, this.mioDateTimePicker_end_hour.Value.Hour
+                     , this.mioDateTimePicker_end_hour.Value.Minute, 0);
 
 
                     _lista.SelectByPeriodo(begin_date, end_date);

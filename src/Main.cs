@@ -141,7 +141,7 @@ namespace Monitorizacao
 
             System.Windows.Forms.ToolStripDropDownButton itDropDown = new ToolStripDropDownButton();
             itDropDown.Text = "Opções";
-            itDropDown.Image = MicroIO.Resources.Properties.Resources.icon_automatico.ToBitmap() as Image;
+            itDropDown.Image = MicroIO.Resources.Properties.Resources.icon_automatico.ToBitmap();
 
             ToolStripDropDown ds = new ToolStripDropDown();
             itDropDown.DropDown = ds;
@@ -451,7 +451,7 @@ namespace Monitorizacao
             try
             {
                 if (res.Ut !=null && res.Ut.HasFoto) Fotos.AddImage(res.Ut.ImagemBmp, ae.Utilizador.Nome, ae.Utilizador.CardNumber.ToString(), res.AccessTypes, res.Permit);
-                else if (res.Ut !=null) Fotos.AddImage(MicroIO.Resources.Resources.GetBitmap("fotoautocarrodefault") as Bitmap, ae.Utilizador.Nome, ae.Utilizador.CardNumber.ToString(), res.AccessTypes, res.Permit);
+                else if (res.Ut !=null) Fotos.AddImage(MicroIO.Resources.Resources.GetBitmap("fotoautocarrodefault"), ae.Utilizador.Nome, ae.Utilizador.CardNumber.ToString(), res.AccessTypes, res.Permit);
             }
             catch (Exception)
             { }
