@@ -385,8 +385,7 @@ namespace Monitorizacao
                     accessType = AccessTypes.Undefined; 
                 }
                 AcessoPonto ponto = (AcessoPonto)cbPontoAcesso.SelectedItem;
-                AccessResults res = CanAcess.CanAccess(ut.Cartao, Sige3AppBase.Now, accessType, ponto);
-                return res;
+                return CanAcess.CanAccess(ut.Cartao, Sige3AppBase.Now, accessType, ponto);
             }
             catch (Exception erro)
             {

@@ -262,17 +262,15 @@ namespace Monitorizacao
             if (res == null) return;
             if (_crc==null) return;
 
-            MioTcp.ConnectionFrame mysend;
-            PostoList lista = new PostoList(Sige3AppBase.Database);
-            lista.SelectClientesAcessosPonto(res.AcessoPonto);
-            if (lista == null) return;
-            if (lista.Count == 0) return;
-            for (int i = 0; i < lista.Count; i++)
+            PostoList postos = new PostoList(Sige3AppBase.Database);
+            postos.SelectClientesAcessosPonto(res.AcessoPonto);
+            if (postos == null) return;
+            if (postos.Count == 0) return;
+            for (int i = 0; i < postos.Count; i++)
             {
                 // One frame per client workstation of this access point. The "A" prefix is what
                 // RaiseNewFrameReceived on the receiving side checks before parsing the rest.
-                mysend = new MioTcp.ConnectionFrame(lista[i].IP, "A" + res.ToFrame());
-                _crc.Send(mysend);
+                _crc.Send(new MioTcp.ConnectionFrame(postos[i].IP, "A" + res.ToFrame()));
             }
         }
 
@@ -425,8 +423,7 @@ namespace Monitorizacao
             // case. Incoming responses are ignored.
             if (!frame.IsReponse)
             {
-                MioTcp.ConnectionFrame myresponse = frame.GetResponse(frame.Frame.ToUpper());
-                _crc.Send(myresponse);
+                _crc.Send(frame.GetResponse(frame.Frame.ToUpper()));
                 RaiseNewFrameReceived(frame.Frame);
             }
             else
@@ -535,8 +532,7 @@ namespace Monitorizacao
             {
                 // Frame layout is "X" + access point ID + "|" + the numeric access type; for
                 // example, point 12 with type value 1 sends "X12|1".
-                MioTcp.ConnectionFrame mysend = new MioTcp.ConnectionFrame(posto.IP, "X" + acessoPonto.AcessoPontoID.ToString() + "|" + ((int)tipo).ToString());
-                _crc.Send(mysend);
+                _crc.Send(new MioTcp.ConnectionFrame(posto.IP, "X" + acessoPonto.AcessoPontoID.ToString() + "|" + ((int)tipo).ToString()));
             }
         }
 
