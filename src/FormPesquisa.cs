@@ -133,7 +133,7 @@ namespace Monitorizacao
         /// Event wiring and data loading happen here instead of the constructor. Page handlers are
         /// attached only once the wizard control loads.
         /// </summary>
-        private void mioWizard1_Load_1(object sender, EventArgs e)
+        private void mioWizard1_Load(object sender, EventArgs e)
         {
 
             this.mioWizardPage1.ShowFromBack += new EventHandler(mioWizardPage1_Show);
@@ -696,7 +696,7 @@ namespace Monitorizacao
             this.mioWizard1.PageTitleAsDescription = false;
             this.mioWizard1.Size = new Size(657, 401);
             this.mioWizard1.TabIndex = 0;
-            this.mioWizard1.Load += new EventHandler(this.mioWizard1_Load_1);
+            this.mioWizard1.Load += new EventHandler(this.mioWizard1_Load);
             // 
             // mioWizardPage4
             // 

@@ -531,9 +531,9 @@ namespace Monitorizacao
             
             try
             {
-                AccessResults ioObject = new AccessResults(AccessResults.Results.EntradaPermitidaPorOperador, Sige3AppBase.Now, ut, io, Params.PorteiroLocalManual, SemaforoTipos.Indefenido);
-                ioObject.MotivoManual = "Entrada de Visitante " + ((MicroIO.Data.Sige3.tblMotivo)mioComboBox_motivo.SelectedItem).Nome;
-                this.Main.RegistaAcesso(ioObject, true, ioObject.Motivo, Sige3AppBase.Info.Operator.Nome);
+                AccessResults res = new AccessResults(AccessResults.Results.EntradaPermitidaPorOperador, Sige3AppBase.Now, ut, io, Params.PorteiroLocalManual, SemaforoTipos.Indefenido);
+                res.MotivoManual = "Entrada de Visitante " + ((MicroIO.Data.Sige3.tblMotivo)mioComboBox_motivo.SelectedItem).Nome;
+                this.Main.RegistaAcesso(res, true, res.Motivo, Sige3AppBase.Info.Operator.Nome);
                 return true;
             }
             catch (Exception ex)

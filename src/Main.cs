@@ -402,7 +402,7 @@ namespace Monitorizacao
                 // A loopback address is swapped for the machine name from RouterClient.
                 if (server == "127.0.0.1")
                 {
-                    server = Refeitório.SigeServer.RouterClient.GetMachineNameByIp("127.0.0.1");
+                    server = RouterClient.GetMachineNameByIp("127.0.0.1");
                 }
                 int porto = MicroIO.Business.MioApplication.Params.PortoClientes;
                 _crc = new MioTcp.ConnectionRouterClient(MicroIO.Applications.MioApplicationBase.Info.Computer.IP,
